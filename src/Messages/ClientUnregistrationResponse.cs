@@ -1,0 +1,33 @@
+using System.ServiceModel;
+using System.Text;
+using Cyretix.As.Oib.Common.Utilities;
+
+namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
+{
+    [MessageContract(WrapperNamespace = "http://www.vendor.example/OIB/2012/05/DisplayService/Contracts/Message")]
+    public class ClientUnregistrationResponse
+    {
+        /// <summary>
+        /// Stays false unless the service sets it.
+        /// </summary>
+        [MessageBodyMember(Namespace = "http://www.vendor.example/OIB/2012/05/DisplayService/Contracts/Message")]
+        public bool Unregistered;
+
+        /// <summary>
+        /// Has no fields to log, so this always returns an empty string.
+        /// </summary>
+        public override string ToString()
+        {
+            var strRes = new StringBuilder();
+
+            try
+            {
+            }
+            catch
+            {
+            }
+
+            return strRes.ToString();
+        }
+    }
+}

@@ -186,7 +186,7 @@ using Cyretix.As.Oib.DisplayService.Contracts.Data;
             UpdatedViewerRegistrations.Add(viewer);
         }
          
-        [DataMember]
+        [MessageBodyMember(Namespace = "http://www.displaycontracts.example/OIB/2012/05/DisplayService/Contracts/Message")]
         public List<ViewerRegistration> UpdatedViewerRegistrations;
 
         public override string ToString()

@@ -197,7 +197,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data
 			int indexInLine) :
 			this(viewerGUID, viewerAddress, dispatcherAddress, computerName, ipAddresses,
 				valvirioProStationPath, valvirioProLinePath, valvirioProDatabaseId,
-				valvirioProStationOID, valvirioProLineOID, indexInLine, true, 1)
+				valvirioProStationOID, valvirioProLineOID, indexInLine, true, null)
 		{
 		}
 
@@ -218,7 +218,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Data
 			bool isStationViewer) :
 			this(viewerGUID, viewerAddress, dispatcherAddress, computerName, ipAddresses,
 				valvirioProStationPath, valvirioProLinePath, valvirioProDatabaseId,
-				valvirioProStationOID, valvirioProLineOID, indexInLine, isStationViewer, 1)
+				valvirioProStationOID, valvirioProLineOID, indexInLine, isStationViewer, null)
 		{
 		}
 

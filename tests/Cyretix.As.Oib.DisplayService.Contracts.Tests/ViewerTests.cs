@@ -72,6 +72,10 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Tests
             Assert.Contains("StationType: Station, ", viewer.ToString());
             viewer.IsStationViewer = false;
             Assert.DoesNotContain("StationType", viewer.ToString());
+
+            var legacy = new ViewerRegistration(Guid.NewGuid(), "http://localhost/viewer", null, "PC-1", new List<string>(), "Line1/Station1", "Line1", "db", 1, 2, 0);
+            Assert.Equal("Station", legacy.StationTypeString);
+            Assert.Equal("Station", new ViewerRegistration(Guid.NewGuid(), "http://localhost/viewer", null, "PC-1", new List<string>(), "Line1/Station1", "Line1", "db", 1, 2, 0, true).StationTypeString);
         }
 
         [Fact]

@@ -106,16 +106,16 @@ using Cyretix.As.Oib.DisplayService.Contracts.Data;
         /// 3, in that order and with exactly those types, or the casts throw. A null list throws
         /// when enumerated.
         /// </summary>
-        public ViewerUpdateRequest(string objectPath, int OID, string dbID, System.Collections.Generic.IEnumerable<System.Collections.ArrayList> list)
+        public ViewerUpdateRequest(string objectPath, int OID, string dbID, IEnumerable<System.Collections.ArrayList> list)
         {
             StationInLines = new List<StationInLine>();
             foreach (var arrayList in list)
             {
                 var newStationInLine = new StationInLine();
-                newStationInLine.IndexInLine = ((int) (arrayList[0]));
-                newStationInLine.StationPath = ((string) (arrayList[1]));
-                newStationInLine.StationOID = ((int) (arrayList[2]));
-                newStationInLine.StationType = ((int)(arrayList[3]));
+                newStationInLine.IndexInLine = (int)arrayList[0];
+                newStationInLine.StationPath = (string)arrayList[1];
+                newStationInLine.StationOID = (int)arrayList[2];
+                newStationInLine.StationType = (int)arrayList[3];
                 StationInLines.Add(newStationInLine);
             }
             // Marks this as a line station list rather than a rename, so StationInLines is the

@@ -109,7 +109,7 @@ namespace Cyretix.As.Oib.DisplayService.Contracts.Messages
                 // True only when every filter field is in its not-set state.
                 var bNoFilterDefined = !bViewerGUIDisSet && !bComputerNameSet && !bDispatcherEndpointAddressSet &&
                                        !bEndpointAddressSet && !bIPAddressSet && !bSIPLACEProDatabaseIdSet &&
-                                       !bSIPLACEProLinePathSet && !bSIPLACEProLinePathSet &&
+                                       !bSIPLACEProLinePathSet &&
                                        !bSIPLACEProStationPathSet && !bSIPLACEProLineOIDSet &&
                                        !bSIPLACEProStationOIDSet && !bSIPLACEProStationIndexInLineSet &&
                                        !bStationTypeSet;
